@@ -112,11 +112,17 @@ public class UserModuleClass_TALDETO : SplusObject
                     {
                     __context__.SourceCodeLine = 39;
                     // A bracketed reply that mentions RS232 but carries no port tag is dropped,
-                    // not sent to the main output. Other bracketed replies stay in the buffer and
-                    // keep accumulating until a later event clears it.
+                    // not sent to the main output. Other bracketed replies are complete lines and
+                    // go to the main output like any other.
                     if ( Functions.TestForTrue  ( ( Functions.FindNoCase( "RS232" , FROM_DEVICE_RX__DOLLAR__ ))  ) ) 
                         { 
                         __context__.SourceCodeLine = 41;
+                        Functions.ClearBuffer ( FROM_DEVICE_RX__DOLLAR__ ) ; 
+                        } 
+                    
+                    else 
+                        { 
+                        TO_MAIN___DOLLAR__  .UpdateValue ( Functions.Remove ( "\r\n" , FROM_DEVICE_RX__DOLLAR__ )  ) ; 
                         Functions.ClearBuffer ( FROM_DEVICE_RX__DOLLAR__ ) ; 
                         } 
                     

@@ -52,15 +52,15 @@ public class RouterTests
     }
 
     [Fact]
-    public void BracketedRepliesWithoutAUsableTagSendNothing()
+    public void BracketedRepliesWithoutAUsableTagGoToNoZone()
     {
         // Naming RS232 without a tag: dropped, and the buffer is cleared.
         Assert.Empty(Deliver(0, "RS232[ERR]\r\n"));
         Assert.Equal(new[] { (1u, "OK\r\n") }, Deliver(0, "OK\r\n"));
 
-        // Neither: held, so it leads the next tagged reply (whose digit is then read from it).
-        Assert.Empty(Deliver(0, "[ABCDE1]\r\n"));
-        Assert.Equal(new[] { (2u, "ABCDE1]\r\n#*PORT2[Z") }, Deliver(0, "#*PORT2[Z]\r\n"));
+        // Neither: a complete line for the main output, and the buffer is cleared.
+        Assert.Equal(new[] { (1u, "[ABCDE1]\r\n") }, Deliver(0, "[ABCDE1]\r\n"));
+        Assert.Equal(new[] { (3u, "Z") }, Deliver(0, "#*PORT2[Z]\r\n"));
 
         // A tag without a digit: no zone 0, the error is reported and not thrown.
         TextWriter error = Console.Error;
