@@ -95,13 +95,13 @@ public class UserModuleClass_TALDETO : SplusObject
                     // tag like "#*PORT" followed directly by one digit puts it at position 7
                     // (1-based). Atoi returns 0 when no digit is there, and output array entries
                     // are filled only for indices 1 through 8.
-                    NZONE = (ushort) ( Functions.Atoi( Functions.Mid( FROM_DEVICE_RX__DOLLAR__ , (int)( 7 ) , (int)( 1 ) ) ) ) ; 
+                    NZONE = (ushort) ( Functions.Atoi( Functions.Mid( FROM_DEVICE_RX__DOLLAR__ , 7 , 1 ) ) ) ; 
                     __context__.SourceCodeLine = 35;
                     // Removes everything up to and including the first "[" and keeps it in STEMP$,
                     // so the buffer then holds only the reply body with its closing "]\r\n".
                     STEMP__DOLLAR__ . UpdateValue ( Functions.Remove ( Functions.Find( "[" , FROM_DEVICE_RX__DOLLAR__ ) , FROM_DEVICE_RX__DOLLAR__ )  ) ; 
                     __context__.SourceCodeLine = 36;
-                    ((CrestronString)FROM_RS232_ZONE__DOLLAR__[ NZONE ]). UpdateValue ( Functions.Left ( FROM_DEVICE_RX__DOLLAR__ ,  (int) ( Functions.Length( FROM_DEVICE_RX__DOLLAR__ ) - 3 ) )  ) ; 
+                    FROM_RS232_ZONE__DOLLAR__[ NZONE ]. UpdateValue ( Functions.Left ( FROM_DEVICE_RX__DOLLAR__ ,  (int) ( Functions.Length( FROM_DEVICE_RX__DOLLAR__ ) - 3 ) )  ) ; 
                     __context__.SourceCodeLine = 37;
                     // Clearing here discards anything received after the terminator in the same
                     // chunk, so each change event yields at most one zone reply.
